@@ -50,8 +50,8 @@ public static class PlatformUtil
         }
     }
 
-    public static bool isInstalled(string url)
+    public static bool isInstalled(string packageName)
     {
-		return AndroidUtil.IsInstalled(url);
+		return AndroidUtil.IsInstalled(packageName);
     }
 }
