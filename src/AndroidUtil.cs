@@ -69,8 +69,7 @@ public static class AndroidUtil
 			var SystemInfoCls =
 				new AndroidJavaClass("com.lantevan.unityandroid.systeminfo.SystemInfo"))
 		{
-			var isInstalled = SystemInfoCls.CallStatic<bool>("isInstalled", packageName);
-			return isInstalled;
+			return SystemInfoCls.CallStatic<bool>("isInstalled", packageName);
 		}
 	}
 }
